@@ -252,7 +252,7 @@ namespace Conversion {
 			MySql mySql = new MySql( PowerptxDir, xmldir );
 			DocumentDataClass.Instance.PPPath = PowerptxDir;
 			DocumentDataClass.Instance.AttachPath = xmldir;
-			DocumentDataClass.Instance.Init();
+			DocumentDataClass.Instance.InitMySql();
 
 			string[] pats = Directory.GetDirectories( xmldir );
 			if( pats.Length == 0 )
@@ -297,7 +297,7 @@ namespace Conversion {
 							// The match is on the document name alone, whatever the patient.
 							if( !DocumentDataClass.Instance.Exists( string.Format( "select 1 from dmdoc where ddoc_name = '{0}'", SqlQuote( doc.Name ) )))
 							{
-								DocumentDataClass.Instance.AddDocument( ref doc );
+								DocumentDataClass.Instance.AddRecord( doc );
 								Log.LogThis( string.Format( "Patient: {0} Document: {1}", doc.PatId, doc.Name ), Eloglevel.LogAllInformation );
 							}
 							else
@@ -359,7 +359,7 @@ namespace Conversion {
 						// every imported form.
 						if( !CustomFormDataClass.Instance.Exists( string.Format( "select 1 from dmform where dfrm_name = '{0}'", SqlQuote( cform.Name ) )))
 						{
-							CustomFormDataClass.Instance.AddCustomForm( cform );
+							CustomFormDataClass.Instance.AddRecord( cform );
 							Log.LogThis( string.Format( "Converted Form: {0}", cform.Name ), Eloglevel.LogAllInformation  );
 						}
 						else

@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
-using Settings.Storage;
+using Pelnomex.Settings.Storage;
 using ComponentFactory.Krypton.Toolkit;
 
-namespace Settings
+namespace Pelnomex.Settings
 {
     /// <summary>
     /// The whole object is saved and restored as one unit by SaveSettings and LoadSettings.

@@ -2,7 +2,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Attachment.MaintnenanceMgr;
-using PelnomexLogging;
+using Pelnomex.Utils.LogClasses;
 
 namespace Pelnomex.DocumentManager
 {

@@ -308,8 +308,8 @@ namespace Pelnomex.MaintnenanceMgr
                         fm.ItemFileInfo = File_rename(fm.ItemFileInfo.FullName, Path.Combine(fm.ItemFileInfo.Directory.FullName, fm.Name));
                         fm.Description = txtDesc.Text.Trim();
 
-                        CustomFormDataClass.Instance.UpdateRecord(fm.ID, "frm_name", fm.Name);
-                        CustomFormDataClass.Instance.UpdateRecord(fm.ID, "frm_description", fm.Description);
+                        CustomFormDataClass.Instance.UpdateRecord(fm.ID, "dfrm_name", fm.Name);
+                        CustomFormDataClass.Instance.UpdateRecord(fm.ID, "dfrm_description", fm.Description);
 
                         m_lvi.Text = fm.Name;
                         m_lvi.SubItems[1].Text = fm.Description;
@@ -577,7 +577,7 @@ namespace Pelnomex.MaintnenanceMgr
 
             this.FailedList.ForEach(fc =>
             {
-                AddListItem(string.Format("Patient ID: {0} - {1} - {2}", fc.Icon, fc.User, fc.Name), 1);
+                AddListItem(string.Format("Patient ID: {0} - {1} - {2}", fc.PatId, fc.User, fc.Name), 1);
 
             });
 
@@ -618,7 +618,7 @@ namespace Pelnomex.MaintnenanceMgr
                     System.IO.Directory.CreateDirectory(System.IO.Path.Combine(server_path, e.PatId));
                 }
 
-                fm.PatId = int.Parse ( e.PatId);
+                fm.PatId = e.PatId;
                 fm.ItemFileInfo = new FileInfo(e.FileName);
                 fm.TabId = 1;
                 fm.DateAdded = DateTime.Now.ToString();

@@ -1,7 +1,7 @@
 using System;
-using Settings.Storage;
+using Pelnomex.Settings.Storage;
 
-namespace Settings.Storage {
+namespace Pelnomex.Settings.Storage {
 	using System;
 	using System.IO;
 	using System.IO.IsolatedStorage;
