@@ -199,7 +199,10 @@ namespace Pelnomex.Controls
                     btn.Bounds = new Rectangle(x + i * 86, y + 4, 80, 26);
                     form.Controls.Add(btn);
                     if (i == 0)
+                    {
                         form.AcceptButton = btn;
+                        form.ActiveControl = btn;
+                    }
                     if (results[i] == DialogResult.Cancel || results[i] == DialogResult.No)
                         form.CancelButton = btn;
                 }

@@ -807,6 +807,29 @@ namespace Pelnomex.MaintnenanceMgr
 
         private void kryptonButton1_Click(object sender, EventArgs e)
         {
+            txtMsg.Text = "";
+            foreach (DocumentClass doc in DocumentDataClass.Instance.DocumentList(null))
+            {
+                if (doc.ItemFileInfo.Exists)
+                    continue;
+
+                string[] found = Directory.Exists(searchdir) ? Directory.GetFiles(searchdir, doc.ItemFileInfo.Name, SearchOption.AllDirectories) : new string[0];
+                if (found.Length > 0)
+                {
+                    Directory.CreateDirectory(doc.ItemFileInfo.DirectoryName);
+                    File.Copy(found[0], doc.ItemFileInfo.FullName);
+                    txtMsg.AppendText(string.Format("Patient ID: {0} - Restored - {1}\r\n", doc.PatId, found[0]));
+                }
+                else if (chkRemove.Checked)
+                {
+                    DocumentDataClass.Instance.DeleteRecord(doc);
+                    txtMsg.AppendText(string.Format("Patient ID: {0} - Not found, entry removed - {1}\r\n", doc.PatId, doc.ItemFileInfo.Name));
+                }
+                else
+                {
+                    txtMsg.AppendText(string.Format("Patient ID: {0} - Not found - {1}\r\n", doc.PatId, doc.ItemFileInfo.Name));
+                }
+            }
         }
 
         private void kryptonButton3_Click(object sender, EventArgs e)
@@ -875,6 +898,16 @@ namespace Pelnomex.MaintnenanceMgr
 
         private void kryptonButton2_Click(object sender, EventArgs e)
         {
+            List<TabClass> tabs = TabDataClass.Instance.TabList;
+            txtMsg.Text = "";
+            foreach (DocumentClass doc in DocumentDataClass.Instance.DocumentList(null))
+            {
+                if (tabs.Exists(t => t.TabId == doc.TabId))
+                    continue;
+
+                DocumentDataClass.Instance.UpdateRecord(doc.ID, "ddoc_tabid", 1);
+                txtMsg.AppendText(string.Format("Patient ID: {0} - {1} moved from missing tab {2} to Default\r\n", doc.PatId, doc.ItemFileInfo.Name, doc.TabId));
+            }
         }
         
         #endregion

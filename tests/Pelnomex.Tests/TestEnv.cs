@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using MySqlConnector;
+using Pelnomex.Data;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Pelnomex.Tests
+{
+    /// <summary>
+    /// A station folder of its own (station.ini, DB/windent.ini, DB/Attachments 2.0) on the test
+    /// database, whose tables are made anew from the schema.
+    /// </summary>
+    public class TestEnv
+    {
+        public const string ConnectionString = "Server=localhost;Database=pelnomex_test;User ID=pelnomex;Password=pelnomex";
+
+        public readonly string Station;
+        public readonly string DbDir;
+        public readonly string Attach;
+
+        public TestEnv()
+        {
+            Station = Path.Combine(Path.GetTempPath(), "pelnomex-" + Guid.NewGuid().ToString("N"));
+            DbDir = Path.Combine(Station, "DB");
+            Attach = Path.Combine(DbDir, "Attachments 2.0");
+            Directory.CreateDirectory(Attach);
+            File.WriteAllText(Path.Combine(Station, "station.ini"), "[StationInfo]\r\nDBDirectory=" + DbDir +
+                "\r\n[MYSQL]\r\nServer=localhost\r\nDatabase=pelnomex_test\r\nUser=pelnomex\r\nPassword=pelnomex\r\n");
+            File.WriteAllText(Path.Combine(DbDir, "windent.ini"), "[System]\r\nDocumentDir=\r\n");
+
+            Sql("drop table if exists dmtab, dmdoc, dmform, attach");
+            Sql(File.ReadAllText(RepoFile("002_Pelnomex/schema.sql")));
+            Sql(File.ReadAllText(RepoFile("stubs/attach.sql")));
+            foreach (DataClass dc in new DataClass[] { TabDataClass.Instance, DocumentDataClass.Instance, CustomFormDataClass.Instance })
+            {
+                dc.PPPath = Station;
+                dc.AttachPath = Attach;
+                dc.InitMySql();
+            }
+        }
+
+        public static string RepoFile(string name)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, name)))
+                dir = Path.GetDirectoryName(dir);
+            return Path.Combine(dir, name);
+        }
+
+        public static void Sql(string sql, params object[] values)
+        {
+            using (MySqlConnection con = new MySqlConnection(ConnectionString))
+            {
+                con.Open();
+                MySqlCommand cmd = new MySqlCommand(sql, con);
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        public static long Count(string sql, params object[] values)
+        {
+            using (MySqlConnection con = new MySqlConnection(ConnectionString))
+            {
+                con.Open();
+                MySqlCommand cmd = new MySqlCommand("select count(*) from " + sql, con);
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                return Convert.ToInt64(cmd.ExecuteScalar());
+            }
+        }
+
+        public string WriteFile(string relative, string text)
+        {
+            string path = Path.Combine(Attach, relative);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        #region Forms
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs a form's event handler as its button or list would.
+        /// </summary>
+        public static void Raise(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Answers the next modal dialog to open: the newest one shown, once.
+        /// </summary>
+        public static void Answer(Action<Form> answer)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                Form dialog = null;
+                foreach (Form f in Application.OpenForms)
+                    if (f.Modal && f.Visible)
+                        dialog = f;
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                answer(dialog);
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Checks the radio button or clicks the button captioned Text, or types into the text box
+        /// named Text.
+        /// </summary>
+        public static void Click(Control parent, string text, string typed = null)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (typed != null && c.Name == text)
+                    c.Text = typed;
+                else if (typed == null && c.Text == text && c is RadioButton)
+                    ((RadioButton)c).Checked = true;
+                else if (typed == null && c.Text == text && c is Button)
+                    ((Button)c).PerformClick();
+                else
+                    Click(c, text, typed);
+            }
+        }
+
+        #endregion
+    }
+}
