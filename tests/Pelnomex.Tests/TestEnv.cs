@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
 using MySqlConnector;
 using Pelnomex.Data;
+using Pelnomex.MaintnenanceMgr;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -85,6 +87,17 @@ namespace Pelnomex.Tests
 
         #region Forms
 
+        /// <summary>
+        /// The Maintenance Manager as the main window opens it for patient 8614, shown.
+        /// </summary>
+        public MaintForm Maint()
+        {
+            KryptonManager km = new KryptonManager();
+            MaintForm mf = new MaintForm(ref km, Station, Attach, Path.Combine(Attach, "8614"), Path.Combine(Attach, "Custom Forms"), "8614");
+            mf.Show();
+            return mf;
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
@@ -120,22 +133,42 @@ namespace Pelnomex.Tests
         }
 
         /// <summary>
-        /// Checks the radio button or clicks the button captioned Text, or types into the text box
-        /// named Text.
+        /// The control named or captioned Text.
         /// </summary>
-        public static void Click(Control parent, string text, string typed = null)
+        public static Control Find(Control parent, string text)
         {
             foreach (Control c in parent.Controls)
             {
-                if (typed != null && c.Name == text)
-                    c.Text = typed;
-                else if (typed == null && c.Text == text && c is RadioButton)
-                    ((RadioButton)c).Checked = true;
-                else if (typed == null && c.Text == text && c is Button)
-                    ((Button)c).PerformClick();
-                else
-                    Click(c, text, typed);
+                Control found = (c.Name == text || c.Text == text) ? c : Find(c, text);
+                if (found != null)
+                    return found;
             }
+            return null;
+        }
+
+        /// <summary>
+        /// Checks the radio button or clicks the button named or captioned Text.
+        /// </summary>
+        public static void Click(Control parent, string text)
+        {
+            Control c = Find(parent, text);
+            if (c is RadioButton)
+                ((RadioButton)c).Checked = true;
+            else
+                ((Button)c).PerformClick();
+        }
+
+        /// <summary>
+        /// Picks a file in Mono's open file dialog: its second combo box is the file name.
+        /// </summary>
+        public static void ChooseFile(Form dialog, string path)
+        {
+            List<Control> combos = new List<Control>();
+            foreach (Control c in dialog.Controls)
+                if (c is ComboBox)
+                    combos.Add(c);
+            combos[1].Text = path;
+            Click(dialog, "Open");
         }
 
         #endregion
