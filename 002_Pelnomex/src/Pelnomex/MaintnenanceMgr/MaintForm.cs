@@ -655,6 +655,7 @@ namespace Pelnomex.MaintnenanceMgr
             }
             else
             {
+                fm.PatId = e.PatId;
                 fm.Name = e.FileName;
                 fm.User = "File not found";
                 FailedList.Add(fm);
