@@ -26,8 +26,8 @@ namespace Pelnomex.Controls
 
     /// <summary>
     /// Small modal message dialogs in the style of a Vista task dialog, built in code: a main
-    /// instruction, content, optional expanded information (a read-only text box), an optional
-    /// verification check box, buttons and a footer. Each Button and RadioButton has its caption
+    /// instruction, content, optional expanded information (a read-only text box), buttons and
+    /// a footer; no verification check box is shown. Each Button and RadioButton has its caption
     /// as Text; the form's Text is the title.
     /// </summary>
     public static class cTaskDialog
@@ -37,15 +37,6 @@ namespace Pelnomex.Controls
         private const int DialogWidth = 440;
         private const int Margin = 12;
         private const int TextLeft = 56;
-
-        #endregion
-
-        #region Properties
-
-        /// <summary>
-        /// State of the verification check box when the last dialog closed.
-        /// </summary>
-        public static bool VerificationChecked { get; private set; }
 
         #endregion
 
@@ -80,7 +71,7 @@ namespace Pelnomex.Controls
             }
 
             List<RadioButton> radios;
-            DialogResult res = ShowDialog(title, mainInstruction, content, expandedInfo, footer, verificationText,
+            DialogResult res = ShowDialog(title, mainInstruction, content, expandedInfo, footer,
                                           null, captions, results, mainIcon, footerIcon, out radios);
 
             // The close box gives Cancel; a Yes/No dialog has no Cancel, so that counts as No.
@@ -99,7 +90,7 @@ namespace Pelnomex.Controls
         {
             string[] options = (radioButtons ?? "").Split('|');
             List<RadioButton> radios;
-            DialogResult res = ShowDialog(title, mainInstruction, content, expandedInfo, footer, verificationText,
+            DialogResult res = ShowDialog(title, mainInstruction, content, expandedInfo, footer,
                                           options, new string[] { "OK", "Cancel" },
                                           new DialogResult[] { DialogResult.OK, DialogResult.Cancel },
                                           mainIcon, footerIcon, out radios);
@@ -119,7 +110,7 @@ namespace Pelnomex.Controls
         #region Private Methods
 
         private static DialogResult ShowDialog(string title, string mainInstruction, string content, string expandedInfo,
-                                               string footer, string verificationText, string[] options,
+                                               string footer, string[] options,
                                                string[] captions, DialogResult[] results,
                                                eSysIcons mainIcon, eSysIcons footerIcon, out List<RadioButton> radios)
         {
@@ -178,16 +169,6 @@ namespace Pelnomex.Controls
                     y += 118;
                 }
 
-                CheckBox chk = null;
-                if (!string.IsNullOrEmpty(verificationText))
-                {
-                    chk = new CheckBox();
-                    chk.Name = "chkVerification";
-                    chk.Text = verificationText;
-                    chk.Bounds = new Rectangle(Margin, y + 4, DialogWidth / 2, 24);
-                    form.Controls.Add(chk);
-                }
-
                 // Buttons right aligned, in the given order.
                 int x = DialogWidth - Margin - captions.Length * 86 + 6;
                 for (int i = 0; i < captions.Length; i++)
@@ -220,9 +201,7 @@ namespace Pelnomex.Controls
 
                 form.ClientSize = new Size(DialogWidth, y + Margin);
 
-                DialogResult res = form.ShowDialog(Form.ActiveForm);
-                VerificationChecked = (chk != null && chk.Checked);
-                return res;
+                return form.ShowDialog(Form.ActiveForm);
             }
         }
 

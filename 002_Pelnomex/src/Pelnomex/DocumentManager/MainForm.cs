@@ -43,6 +43,8 @@ namespace Pelnomex.DocumentManager
             server_path = INIFunctions.ReadIniEntry(Path.Combine(dbdir, "windent.ini"), "System", "DocumentDir");
             if (server_path == "")
                 server_path = Path.Combine(dbdir, "Attachments 2.0");
+            // The folders handed on are full paths, also where station.ini names a relative one.
+            server_path = Path.GetFullPath(server_path);
 
             frontend_path = Path.GetDirectoryName(Data[2]);
             pat_id = Data[5];
