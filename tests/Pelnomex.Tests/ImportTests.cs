@@ -97,12 +97,13 @@ namespace Pelnomex.Tests
         }
 
         [Fact]
-        public void MySqlImport_CopiesNewFiles_AndListsMissingAndDuplicateAsFailed()
+        public void MySqlImport_CopiesNewFiles_AndListsMissingDuplicateAndUnreadableRows()
         {
             string[] files = { Old("x1.jpg"), Old("x2.txt"), Old("y1.jpg"), Old("missing.jpg"), Old("dup.txt") };
             string[] pats = { "100", "100", "200", "200", "200" };
             for (int i = 0; i < files.Length; i++)
                 TestEnv.Sql("insert into attach values (@p0, @p1, @p2)", pats[i], files[i], "Old " + i);
+            TestEnv.Sql("insert into attach values (null, null, 'Unreadable')");
             env.WriteFile("200/dup.txt", "already here");
 
             MaintForm mf = Import("rdoPowerChartImport");
@@ -115,9 +116,12 @@ namespace Pelnomex.Tests
             // Each failure is listed as it happens and again in the failed list at the end.
             Assert.Equal(2, Lines(mf, "Patient ID: 200 - File not found - " + files[3]));
             Assert.Equal(2, Lines(mf, "Patient ID: 200 - File already exists - " + files[4]));
+            string errors = Path.Combine(env.Station, "ImportErrors.log");
+            Assert.Equal(1, Lines(mf, "An error has occured. Check log file - " + errors));
+            Assert.Contains("no patient id or file name", File.ReadAllText(errors));
             XpProgressBar bar = TestEnv.Field<XpProgressBar>(mf, "prgBar");
-            Assert.Equal(5, bar.Position);
-            Assert.Equal(5, bar.PositionMax);
+            Assert.Equal(6, bar.Position);
+            Assert.Equal(6, bar.PositionMax);
             string[] logs = Directory.GetFiles(env.Station, "Import-*.log");
             Assert.Contains("Patient ID: 100 - Imported - " + files[0], File.ReadAllText(logs[0]));
         }
