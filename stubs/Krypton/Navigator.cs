@@ -188,10 +188,8 @@ namespace ComponentFactory.Krypton.Navigator
         {
             foreach (KryptonPage page in pages)
             {
-                base.InsertItem(Count, page);
-                page.Navigator = m_owner;
+                Add(page);
             }
-            m_owner.SyncTabs();
         }
 
         protected override void InsertItem(int index, KryptonPage item)

@@ -11,7 +11,7 @@ namespace Pelnomex.Data
     {
         private string table;
         private string id_column;
-        protected string connection_string = "";
+        private string connection_string = "";
 
         protected DataClass(string Table, string IdColumn)
         {
