@@ -90,6 +90,9 @@ namespace Pelnomex.Tests
             MaintForm mf = env.Maint();
             KryptonPage utils = TestEnv.Field<KryptonPage>(mf, "kryptonPage5");
             TestEnv.Field<KryptonNavigator>(mf, "kryptonNavigator1").SelectedIndex = 3;
+            Control panel = TestEnv.Field<Control>(mf, "kPanelSupport");
+            Assert.True(panel.ClientRectangle.Contains(TestEnv.Find(mf, "txtSupportLogin").Bounds));
+            Assert.True(panel.ClientRectangle.Contains(TestEnv.Find(mf, "btnSupportLogin").Bounds));
             foreach (string code in new string[] { "1234", "" })
             {
                 TestEnv.Find(mf, "txtSupportLogin").Text = code;

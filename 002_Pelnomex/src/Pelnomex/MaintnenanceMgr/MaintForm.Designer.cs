@@ -599,9 +599,9 @@ namespace Pelnomex.MaintnenanceMgr
             this.kPanelSupport.Controls.Add(this.klblInvalidMsg);
             this.kPanelSupport.Controls.Add(this.btnSupportLogin);
             this.kPanelSupport.Controls.Add(this.txtSupportLogin);
-            this.kPanelSupport.Location = new System.Drawing.Point(0, 378);
+            this.kPanelSupport.Location = new System.Drawing.Point(0, 0);
             this.kPanelSupport.Name = "kPanelSupport";
-            this.kPanelSupport.Size = new System.Drawing.Size(680, 23);
+            this.kPanelSupport.Size = new System.Drawing.Size(680, 401);
             this.kPanelSupport.TabIndex = 12;
             // 
             // kryptonLabel10
