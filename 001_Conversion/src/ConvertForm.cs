@@ -294,8 +294,8 @@ namespace Conversion {
 							doc.Description = r["Description"].ToString();
 							doc.User = r["User"].ToString();
 
-							// The match is on the document name alone, whatever the patient.
-							if( !DocumentDataClass.Instance.Exists( string.Format( "select 1 from dmdoc where ddoc_name = '{0}'", SqlQuote( doc.Name ) )))
+							// A document exists when the same patient already has one of that name.
+							if( !DocumentDataClass.Instance.Exists( string.Format( "select 1 from dmdoc where ddoc_name = '{0}' and ddoc_patid = '{1}'", SqlQuote( doc.Name ), SqlQuote( doc.PatId ) )))
 							{
 								DocumentDataClass.Instance.AddRecord( doc );
 								Log.LogThis( string.Format( "Patient: {0} Document: {1}", doc.PatId, doc.Name ), Eloglevel.LogAllInformation );

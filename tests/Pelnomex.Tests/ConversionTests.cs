@@ -29,7 +29,7 @@ namespace Pelnomex.Tests
             env.WriteFile("Tabs.xml", "<Tabs>" + Section("XRays", "TabId", "7", "DisplayName", "X-Rays", "IsProtected", "False", "Description", "Films")
                                                + Section("Letters", "TabId", "9", "DisplayName", "Letters", "IsProtected", "True", "Description", "Mail") + "</Tabs>");
             env.WriteFile("100/100.xml", "<profile>" + Doc("a.jpg", "7") + Doc("b.txt", "9") + "</profile>");
-            env.WriteFile("200/200.xml", "<profile>" + Doc("c.jpg", "9") + Doc("d.txt", "3") + "</profile>");
+            env.WriteFile("200/200.xml", "<profile>" + Doc("c.jpg", "9") + Doc("d.txt", "3") + Doc("a.jpg", "7") + "</profile>");
             env.WriteFile("300/loose.txt", "no list");
             env.WriteFile("Custom Forms/Forms.xml", "<Forms>" + Section("f1", "FileName", "consent.pdf", "LastModified", "x", "DateAdded", "y")
                                                             + Section("f2", "FileName", "history.pdf", "LastModified", "x", "DateAdded", "y") + "</Forms>");
@@ -38,11 +38,13 @@ namespace Pelnomex.Tests
                 new ConvertForm(new string[] { env.Station }).ConvertXml();
 
             Assert.Equal(3, TestEnv.Count("dmtab"));
-            Assert.Equal(4, TestEnv.Count("dmdoc"));
+            Assert.Equal(5, TestEnv.Count("dmdoc"));
             Assert.Equal(2, TestEnv.Count("dmform where dfrm_name in ('consent.pdf', 'history.pdf')"));
             int xrays = TabDataClass.Instance.GetNewId("7");
             Assert.NotEqual(1, xrays);
             Assert.Equal(1, TestEnv.Count("dmdoc where ddoc_name = 'a.jpg' and ddoc_patid = '100' and ddoc_tabid = @p0", xrays));
+            // Another patient's document of the same name is imported too.
+            Assert.Equal(1, TestEnv.Count("dmdoc where ddoc_name = 'a.jpg' and ddoc_patid = '200'"));
             Assert.Equal(1, TestEnv.Count("dmdoc where ddoc_name = 'c.jpg' and ddoc_tabid = @p0", TabDataClass.Instance.GetNewId("9")));
             // An old tab id that was never converted falls back to Default.
             Assert.Equal(1, TestEnv.Count("dmdoc where ddoc_name = 'd.txt' and ddoc_tabid = 1"));

@@ -61,6 +61,7 @@ namespace Pelnomex.Tests
             File.WriteAllText(source, "v2");
 
             AddFile(mf, source, "Cancelled", d => TestEnv.Click(d, "Cancel Add File"), d => TestEnv.Click(d, "OK"));
+            AddFile(mf, source, "Rename cancelled", d => TestEnv.Click(d, "OK"), d => TestEnv.Click(d, "Cancel"));
             Assert.Equal("v1", File.ReadAllText(Forms("consent.pdf")));
             Assert.Equal(1, TestEnv.Count("dmform"));
 

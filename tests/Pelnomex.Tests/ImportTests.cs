@@ -83,7 +83,6 @@ namespace Pelnomex.Tests
             ((KryptonRadioButton)TestEnv.Find(mf, source)).Checked = true;
             TestEnv.Answer(d => TestEnv.Click(d, "OK"));
             TestEnv.Raise(mf, "btnImport_Click");
-            Assert.Equal("Import complete", TestEnv.Find(mf, "lblStatusMessage").Text);
             return mf;
         }
 
@@ -107,6 +106,7 @@ namespace Pelnomex.Tests
             env.WriteFile("200/dup.txt", "already here");
 
             MaintForm mf = Import("rdoPowerChartImport");
+            Assert.Equal("Import complete", TestEnv.Find(mf, "lblStatusMessage").Text);
 
             Assert.Equal("x2.txt", File.ReadAllText(Path.Combine(env.Attach, "100/x2.txt")));
             Assert.Equal("y1.jpg", File.ReadAllText(Path.Combine(env.Attach, "200/y1.jpg")));
@@ -133,6 +133,7 @@ namespace Pelnomex.Tests
             WriteAttachDb(new string[][] { new string[] { "300", file, "Panoramic" }, new string[] { "300", Old("missing.jpg"), "Gone" } });
 
             MaintForm mf = Import("rdoParadoxImport");
+            Assert.StartsWith("2 records read from", TestEnv.Find(mf, "lblStatusMessage").Text);
 
             Assert.Equal("pano.jpg", File.ReadAllText(Path.Combine(env.Attach, "300/pano.jpg")));
             Assert.Equal(1, TestEnv.Count("dmdoc where ddoc_patid = '300' and ddoc_name = @p0 and ddoc_description = 'Panoramic'", file));

@@ -74,8 +74,19 @@ namespace Pelnomex.Tests
             Assert.Equal(20, compare.Image2.Width);
             Assert.Null(compare.Image3);
             Assert.Same(compare.Image1, ((ScalablePictureBox)TestEnv.Find(compare, "picBox1")).Picture);
+            // Compared twice over: the bar starts again from empty.
+            for (int i = 0; i < 2; i++)
+            {
+                TestEnv.Answer(d => d.Close());
+                TestEnv.Raise(compare, "button1_Click");
+            }
             compare.Close();
             Assert.False(compare.Visible);
+            // Shown again with one image: the empty pane is not compared.
+            Page(fg, 0).Items[1].Selected = false;
+            TestEnv.Raise(fg, "btnCompare_Click");
+            TestEnv.Answer(d => d.Close());
+            TestEnv.Raise(compare, "button1_Click");
         }
 
         [Fact]

@@ -112,6 +112,8 @@ namespace Pelnomex.Tests
             Directory.CreateDirectory(folder);
             new Bitmap(8, 8).Save(Path.Combine(folder, "scan.bmp"), ImageFormat.Bmp);
             env.WriteFile("8614/8614.xml", "<profile><section name=\"scan.bmp\"><entry name=\"Name\">scan.bmp</entry></section></profile>");
+            env.WriteFile("8614/broken.bmp", "no image");
+            AddDocument(1, "scan.bmp");
 
             env.Maint().ConvertImages();
 
@@ -119,6 +121,9 @@ namespace Pelnomex.Tests
             Assert.Equal("<profile><section name=\"scan.jpg\"><entry name=\"Name\">scan.jpg</entry></section></profile>", File.ReadAllText(Path.Combine(folder, "8614.xml")).Trim('\uFEFF'));
             Assert.False(File.Exists(Path.Combine(folder, "scan.bmp")));
             Assert.True(File.Exists(Path.Combine(Path.Combine(folder, "BackUp"), "scan.bmp")));
+            Assert.Equal(1, TestEnv.Count("dmdoc where ddoc_name = 'scan.jpg'"));
+            // A bmp that does not convert stays where its document names it.
+            Assert.True(File.Exists(Path.Combine(folder, "broken.bmp")));
         }
 
         [Fact]

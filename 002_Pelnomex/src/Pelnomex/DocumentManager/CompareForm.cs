@@ -198,10 +198,16 @@ namespace Pelnomex.DocumentManager
             int simmilar = 0;
             int diffrent = 0;
             bool imagessame = true;
+            if (picBox1.PictureBox.Image == null || picBox2.PictureBox.Image == null)
+            {
+                MessageBox.Show("can not compare this images");
+                return;
+            }
             Bitmap  bmp1 = new Bitmap(picBox1.PictureBox.Image);
             Bitmap  bmp2 = new Bitmap(picBox2.PictureBox.Image);
-            // The bar advances one step per column, so its maximum is the image width.
+            // The bar advances one step per column from empty, so its maximum is the image width.
             progressBar1.Maximum = bmp1.Width;
+            progressBar1.Value = 0;
             if (bmp1.Width == bmp2.Width&&bmp1.Height==bmp2.Height)
             {
                 for (int i = 0; i < bmp1.Width; i++)
@@ -243,6 +249,8 @@ namespace Pelnomex.DocumentManager
             else 
                 MessageBox.Show("can not compare this images");
            
+            bmp1.Dispose();
+            bmp2.Dispose();
         }
 
         

@@ -260,6 +260,8 @@ namespace Pelnomex.MaintnenanceMgr
                                     desc = f.Description;
                                     m_fi = new FileInfo(newPath);
                                 }
+                                else
+                                    return;
                             }
                             else if (res == 1)
                             {
@@ -278,7 +280,7 @@ namespace Pelnomex.MaintnenanceMgr
                         }
                         System.IO.File.Copy(this.openFileDialog1.FileName, newPath, overwrite);
                         m_fc.Name = m_fi.Name;
-                        m_fc.LastModified = m_fi.LastAccessTime.ToString();
+                        m_fc.LastModified = System.IO.File.GetLastWriteTime(this.openFileDialog1.FileName).ToString();
                         m_fc.ItemFileInfo = new FileInfo(newPath);
                         m_fc.DateAdded = DateTime.Now.ToString();
                         m_fc.Description = desc;
@@ -403,7 +405,8 @@ namespace Pelnomex.MaintnenanceMgr
                 }
                 else
                 {
-                    m_fs = FormState.Add;
+                    m_fs = FormState.None;
+                    tsAddFile.Enabled = true;
                 }
             }
 
@@ -536,7 +539,7 @@ namespace Pelnomex.MaintnenanceMgr
                 {
                     Pelnomex.Data.Paradox pExport = new Pelnomex.Data.Paradox(frontend_path, server_path);
                     pExport.ImportEventHandler += new Pelnomex.Data.ImportHandler(my_ImportEventHandler);
-                    lblStatusMessage.Text = pExport.DoparadoxImport(server_path);
+                    strResult = pExport.DoparadoxImport(server_path);
                     
                 }
                 catch (Exception ex)
@@ -544,7 +547,7 @@ namespace Pelnomex.MaintnenanceMgr
                     cTaskDialog.MessageBox("Error...", "An error has occured importing files from Olereader.", ex.Message, ex.ToString(),
                                             "Please contact Pelnomex Technical Support for assistance", "", eTaskDialogButtons.Details, eSysIcons.Error, eSysIcons.Information);
                     
-                    
+                    strResult = "Database error ocurred.";
                 }
             }
             else if (rdoPowerChartImport.Checked)
@@ -647,6 +650,7 @@ namespace Pelnomex.MaintnenanceMgr
                     }
                     catch
                     {
+                        DocumentDataClass.Instance.DeleteRecord(fm);
                         fm.User = "Failed to import";
                         FailedList.Add(fm);
                         AddListItem(string.Format("Patient ID: {0} - {1} - {2}", e.PatId, fm.User, fm.Name), 0);
@@ -873,7 +877,12 @@ namespace Pelnomex.MaintnenanceMgr
                         if (Pelnomex.Controls.Imaging.ImageClass.ConvertImage(fi.FullName, newpath, System.Drawing.Imaging.ImageFormat.Jpeg))
                         {
                             Pelnomex.Utils.ReplaceClass.ReplaceInFile(XmlFile, fi.Name, Path.ChangeExtension(fi.Name, "jpg"), false);
+                            foreach (DocumentClass doc in DocumentDataClass.Instance.DocumentList(PatID))
+                                if (doc.ItemFileInfo.Name == fi.Name)
+                                    DocumentDataClass.Instance.UpdateRecord(doc.ID, "ddoc_name", Path.ChangeExtension(doc.Name, "jpg"));
                         }
+                        else
+                            continue;
 
                         //try to move bmp file
                         string fn = Path.Combine(fi.DirectoryName, "BackUp");

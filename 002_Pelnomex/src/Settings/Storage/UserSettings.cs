@@ -53,11 +53,14 @@ namespace Pelnomex.Settings.Storage {
 			Stream stream = null;
 			try
 			{
+				// Serialized in memory first, so a failure leaves the saved file as it was.
+				BinaryFormatter formatter = new BinaryFormatter();
+				MemoryStream buffer = new MemoryStream();
+				formatter.Serialize(buffer, obj);
 				stream = GetStreamForWrite(filename);
 				if (stream == null)
 					return;
-				BinaryFormatter formatter = new BinaryFormatter();
-				formatter.Serialize(stream, obj);
+				buffer.WriteTo(stream);
 			}
 			catch(Exception ex)
 			{
