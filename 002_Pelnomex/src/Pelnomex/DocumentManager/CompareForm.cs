@@ -214,10 +214,8 @@ namespace Pelnomex.DocumentManager
                 {
                     for (int j = 0; j < bmp1.Height; j++)
                     {
-                        Color data = bmp1.GetPixel(i, j);
-                        data1 = data.ToString();
-                        Color data3 = bmp2.GetPixel(i, j);
-                        data2 = data3.ToString();
+                        data1 = bmp1.GetPixel(i, j).ToString();
+                        data2 = bmp2.GetPixel(i, j).ToString();
                         // Pixels are matched by the string form of their colours.
                         if (data1 != data2)
                         {

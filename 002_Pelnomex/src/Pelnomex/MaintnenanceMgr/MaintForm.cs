@@ -29,7 +29,7 @@ namespace Pelnomex.MaintnenanceMgr
 
         private KryptonManager kmanager;
 
-        private OnCopyToSelectedEventHandler c;
+        private OnCopyToSelectedEventHandler copy_to_event;
         private DialogResult ImportOptionResult = DialogResult.Cancel;
 
         private CustomFormClass m_fc;
@@ -39,8 +39,8 @@ namespace Pelnomex.MaintnenanceMgr
         private TabClass tdc;
         private int selectedindex = 0;
 
-        private OnImportEventHandler d;
-        private OnTabManagerEvent f;
+        private OnImportEventHandler import_event;
+        private OnTabManagerEvent tab_event;
 
         private string LastPatId = "0";
 
@@ -50,20 +50,20 @@ namespace Pelnomex.MaintnenanceMgr
 
         public event OnCopyToSelectedEventHandler CopyToEvent
         {
-            add { c += value; }
-            remove { c -= value; }
+            add { copy_to_event += value; }
+            remove { copy_to_event -= value; }
         }
 
         public event OnImportEventHandler ImportEvent
         {
-            add { d += value; }
-            remove { d -= value; }
+            add { import_event += value; }
+            remove { import_event -= value; }
         }
 
         public event OnTabManagerEvent TabEvent
         {
-            add { f += value; }
-            remove { f -= value; }
+            add { tab_event += value; }
+            remove { tab_event -= value; }
         }
 
         #endregion
@@ -367,7 +367,7 @@ namespace Pelnomex.MaintnenanceMgr
 
         private void tsCopyFile_Click(object sender, EventArgs e)
         {
-            if (c != null && lvFiles.SelectedItems.Count > 0)
+            if (copy_to_event != null && lvFiles.SelectedItems.Count > 0)
             {
                 CustomFormClass fm = (CustomFormClass)m_lvi.Tag;   
             
@@ -380,7 +380,7 @@ namespace Pelnomex.MaintnenanceMgr
                     e2.FileName = f.FormName;
                     e2.Description = f.Description;
 
-                    c(e2);
+                    copy_to_event(e2);
                 }
 
             }  
@@ -569,8 +569,8 @@ namespace Pelnomex.MaintnenanceMgr
             }
 
 
-            if (d != null)
-                d(new MaintEventArgs());
+            if (import_event != null)
+                import_event(new MaintEventArgs());
             
             lblStatusMessage.Text = (strResult == "") ? "Import complete" : strResult;
 
@@ -765,8 +765,8 @@ namespace Pelnomex.MaintnenanceMgr
                 TabFunctionsClass.MoveFilesToTab(server_path,tdc.TabId, 1);
                 TabDataClass.Instance.DeleteRecord(tdc);
 
-                if (f != null)
-                    f(new TabMaintEventArgs(TabMaintAction.Delete, tdc.TabId));
+                if (tab_event != null)
+                    tab_event(new TabMaintEventArgs(TabMaintAction.Delete, tdc.TabId));
 
                 lstTabs.Items.Remove(tdc);
                 lstTabs.SelectedIndex =selectedindex -1;
