@@ -35,7 +35,7 @@ namespace Pelnomex.Tests
             File.WriteAllText(Path.Combine(DbDir, "windent.ini"), "[System]\r\nDocumentDir=\r\n");
 
             Sql("drop table if exists dmtab, dmdoc, dmform, attach");
-            Sql(File.ReadAllText(RepoFile("002_Pelnomex/schema.sql")));
+            Sql(File.ReadAllText(RepoFile("Pelnomex/schema.sql")));
             Sql(File.ReadAllText(RepoFile("stubs/attach.sql")));
             foreach (DataClass dc in new DataClass[] { TabDataClass.Instance, DocumentDataClass.Instance, CustomFormDataClass.Instance })
             {
